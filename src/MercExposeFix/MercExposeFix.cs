@@ -30,14 +30,14 @@ namespace MercExposeFix
                 if(server_and_exposed && !self.body.HasBuff(RoR2Content.Buffs.MercExpose))
                 {
                     CharacterBody attacker = null;
-                    if ((bool)damageInfo.attacker)
+                    if (damageInfo.attacker)
                     {
                         attacker = damageInfo.attacker.GetComponent<CharacterBody>();
                     }
 
                     // Any hit without an attacker body whose index matches MercBody counts as a
                     // foreign removal, including environmental damage.
-                    if(!(((bool)damageInfo.attacker && (bool)attacker) && (bool)attacker && (attacker.bodyIndex == BodyCatalog.FindBodyIndex("MercBody"))))
+                    if(!(attacker && attacker.bodyIndex == BodyCatalog.FindBodyIndex("MercBody")))
                     {
                         // Re-adds the mark after orig, so a second hit from the same source sees
                         // it again.
